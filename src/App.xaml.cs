@@ -39,13 +39,13 @@ namespace ObsaTra
                     {
                         if ((i > 50) || (i < 75))
                         {
-                            Random _ino = new Random();
-                            string _tino = _ino.Next(0, 50).ToString("D2");
-                            if (_tino.StartsWith("0"))
+                            Random random = new Random();
+                            string delay = random.Next(0, 50).ToString("D2");
+                            if (delay.StartsWith("0"))
                             {
-                                _tino = _ino.Next(0, 50).ToString("D2");
+                                delay = random.Next(0, 50).ToString("D2");
                             }
-                            System.Threading.Thread.Sleep(Convert.ToInt32(_tino));
+                            System.Threading.Thread.Sleep(Convert.ToInt32(delay));
                         }
                         // Invoke must stay synchronous. The loop has a single i, and a queued call
                         // could read a later value.

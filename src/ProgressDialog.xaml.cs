@@ -54,15 +54,15 @@ namespace ObsaTra
                     {
                         if ((i > 50) || (i < 75))
                         {
-                            Random _ino = new Random();
+                            Random random = new Random();
                             // This draws 0 to 49 ms. A value under 10, such as "07", is drawn once
                             // more, and the new value may again be under 10.
-                            string _tino = _ino.Next(0, 50).ToString("D2");
-                            if (_tino.StartsWith("0"))
+                            string delay = random.Next(0, 50).ToString("D2");
+                            if (delay.StartsWith("0"))
                             {
-                                _tino = _ino.Next(0, 50).ToString("D2");
+                                delay = random.Next(0, 50).ToString("D2");
                             }
-                            System.Threading.Thread.Sleep(Convert.ToInt32(_tino));
+                            System.Threading.Thread.Sleep(Convert.ToInt32(delay));
                         }
                     }
                     // The delay runs off the UI thread, so the close has to be marshalled back
